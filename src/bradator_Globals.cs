@@ -14,8 +14,7 @@ public class bradatorStatsClass
 	public int bradatorIOnDuplicateTable;
 	public int bradatorIDuplicateMaxId;
 	/// <summary>
-	/// Starts at -1, and bradatorFClearValues never resets it, so after a clear it keeps whatever
-	/// table index was last stored.
+	/// -1 means no table; bradatorFClearValues sets it back to -1.
 	/// </summary>
 	public int bradatorISHA512DupeFoundTable = -1;
 	public long bradatorLDupeSizeTotal;
@@ -55,6 +54,7 @@ public class bradatorStatsClass
 		bradatorIDupesFound = 0;
 		bradatorIOnDuplicateTable = 0;
 		bradatorIDuplicateMaxId = 0;
+		bradatorISHA512DupeFoundTable = -1;
 		bradatorLDupeSizeTotal = 0;
 		bradatorSOnDirectory = "";
 		bradatorSOnFile = "";
