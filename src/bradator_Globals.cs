@@ -250,9 +250,6 @@ public class talmevoSettingsClass
 	// ///////
 	public void bradatorFClearValues()
 	{
-		// Loop counter shared by both blink loops below.
-		int c = 0;
-
 		// #### Settings Values  ####
 		bradatorBDebugMode = false;
 		bradatorBStageSet = false;
@@ -283,12 +280,12 @@ public class talmevoSettingsClass
 		bradatorALBlinkBackgrounds.Clear();
 		// Builds the blink ramp 30,60,90,120,150 then back down 120,90,60,30: nine values, so the
 		// peak 150 appears once and the cycle has no repeated step at the turn.
-		for (c = 0; c <= 4; c++)
+		for (int c = 0; c <= 4; c++)
 		{
 			bradatorALBlinkBackgrounds.Add((c + 1) * 30);
 		}
 		// Starts at 3 rather than 4 so the top value is not added twice.
-		for (c = 3; c >= 0; c--)
+		for (int c = 3; c >= 0; c--)
 		{
 			bradatorALBlinkBackgrounds.Add((c + 1) * 30);
 		}
